@@ -1,9 +1,6 @@
 using brireVo;
 using brireVo.Remote;
 
-using IronPython;
-using IronRuby;
-using Microsoft.Scripting;
 using Microsoft.Scripting.Hosting;
 
 namespace Produire.Interop
